@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace ComboColumnPerformance_WPF
+{
+    public partial class App : Application
+    {
+    }
+}
