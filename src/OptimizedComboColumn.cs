@@ -21,10 +21,10 @@ namespace ComboColumnPerformance_WPF
             QueryableCollectionView cview = new QueryableCollectionView(this.ItemsSource);
 
             
-            Type type = cview.GetItemAt(0).GetType();
+            Type type = cview.IsEmpty ? null : cview.GetItemAt(0).GetType();
 
             System.Reflection.PropertyInfo prop2 =  dataItem.GetType().GetProperty(this.DataMemberBinding.Path.Path);
-            System.Reflection.PropertyInfo prop1 = type.GetProperty(this.DisplayMemberPath);
+            System.Reflection.PropertyInfo prop1 = type == null ? null : type.GetProperty(this.DisplayMemberPath);
             object s = prop2.GetValue(dataItem, null);
 
             FilterDescriptor a1 = new FilterDescriptor(this.SelectedValueMemberPath, Telerik.Windows.Data.FilterOperator.IsEqualTo, s);
@@ -33,10 +33,10 @@ namespace ComboColumnPerformance_WPF
             TextBlock tb = new TextBlock();
             #endregion
 
-            object ob = cview.GetItemAt(0);
+            object ob = cview.IsEmpty ? null : cview.GetItemAt(0);
 
 
-            String resultValue = prop1.GetValue(ob, null).ToString();             
+            String resultValue = ob == null ? null : prop1.GetValue(ob, null).ToString();             
 
             TextBlock xx = new TextBlock();
             xx.Text = resultValue;

@@ -48,10 +48,20 @@ namespace Telerik.Windows.Data
             get { return this.filterDescriptors; }
         }
 
-        // The index counts only the items that pass every filter descriptor.
+        public bool IsEmpty
+        {
+            get { return !this.Filtered().Any(); }
+        }
+
         public object GetItemAt(int index)
         {
-            return this.source.Cast<object>().Where(item => this.FilterDescriptors.All(f => f.Matches(item))).ElementAt(index);
+            return this.Filtered().ElementAt(index);
+        }
+
+        // The view holds only the items that pass every filter descriptor.
+        private IEnumerable<object> Filtered()
+        {
+            return this.source.Cast<object>().Where(item => this.FilterDescriptors.All(f => f.Matches(item)));
         }
     }
 }
