@@ -23,24 +23,24 @@ namespace ComboColumnPerformance_WPF
             
             Type type = cview.IsEmpty ? null : cview.GetItemAt(0).GetType();
 
-            System.Reflection.PropertyInfo prop2 =  dataItem.GetType().GetProperty(this.DataMemberBinding.Path.Path);
-            System.Reflection.PropertyInfo prop1 = type == null ? null : type.GetProperty(this.DisplayMemberPath);
-            object s = prop2.GetValue(dataItem, null);
+            System.Reflection.PropertyInfo dataMemberProperty =  dataItem.GetType().GetProperty(this.DataMemberBinding.Path.Path);
+            System.Reflection.PropertyInfo displayMemberProperty = type == null ? null : type.GetProperty(this.DisplayMemberPath);
+            object value = dataMemberProperty.GetValue(dataItem, null);
 
-            FilterDescriptor a1 = new FilterDescriptor(this.SelectedValueMemberPath, Telerik.Windows.Data.FilterOperator.IsEqualTo, s);
+            FilterDescriptor filter = new FilterDescriptor(this.SelectedValueMemberPath, Telerik.Windows.Data.FilterOperator.IsEqualTo, value);
 
-            cview.FilterDescriptors.Add(a1);
+            cview.FilterDescriptors.Add(filter);
             TextBlock tb = new TextBlock();
             #endregion
 
-            object ob = cview.IsEmpty ? null : cview.GetItemAt(0);
+            object option = cview.IsEmpty ? null : cview.GetItemAt(0);
 
 
-            String resultValue = ob == null ? null : prop1.GetValue(ob, null).ToString();             
+            String resultValue = option == null ? null : displayMemberProperty.GetValue(option, null).ToString();             
 
-            TextBlock xx = new TextBlock();
-            xx.Text = resultValue;
-            return xx;
+            TextBlock textBlock = new TextBlock();
+            textBlock.Text = resultValue;
+            return textBlock;
 
 
 
