@@ -30,7 +30,6 @@ namespace ComboColumnPerformance_WPF
             FilterDescriptor filter = new FilterDescriptor(this.SelectedValueMemberPath, Telerik.Windows.Data.FilterOperator.IsEqualTo, value);
 
             cview.FilterDescriptors.Add(filter);
-            TextBlock tb = new TextBlock();
             #endregion
 
             object option = cview.IsEmpty ? null : cview.GetItemAt(0);
